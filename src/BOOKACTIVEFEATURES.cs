@@ -1,0 +1,286 @@
+using MySql.Data.MySqlClient;
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+namespace LICENSE_DETAIL
+{
+    public partial class BOOKACTIVEFEATURES : Form
+    {
+        MySqlConnection con = new MySqlConnection();
+        MySqlCommand cmd;
+        MySqlDataAdapter da;
+        DataSet ds;
+        string str;
+        string softwaretype;
+        string licenseno;
+        string location;
+        string chkactive;
+        string mname;
+        string firm;
+        bool check;
+
+        /// <summary>
+        /// This replaces the connection made in the field initializer, so every command uses this
+        /// one.
+        /// </summary>
+        public BOOKACTIVEFEATURES()
+        {
+            con = new MySqlConnection("Server = mysql.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            InitializeComponent();
+        }
+        /// <summary>
+        /// Call this before the form is shown. The five values are copied as text once, and they
+        /// key every select, delete, update and insert. Later edits to the passed controls are not
+        /// seen.
+        /// </summary>
+        public void FARSDATA(ComboBox cmbfm, ComboBox cmbloc, TextBox txtlic, ComboBox cmbmnm, ComboBox cmbsofttp)
+        {
+            firm = cmbfm.Text;
+            location = cmbloc.Text;
+            licenseno = txtlic.Text;
+            mname = cmbmnm.Text;
+            softwaretype = cmbsofttp.Text;
+        }
+        private void ACTIVEFEATURES_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                // The list is sorted and its item text is the Module_Name key, so renaming an item
+                // in the designer leaves its stored row unmatched.
+                for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                {
+                    str = (string)checkedListBox1.Items[z];
+                    string str1 = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                    // Fill opens the closed connection itself and closes it again, so this loop
+                    // never calls con.Open.
+                    da = new MySqlDataAdapter(str1, con);
+                    da.SelectCommand.Parameters.AddWithValue("@Module_Name", str);
+                    da.SelectCommand.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                    da.SelectCommand.Parameters.AddWithValue("@LicenseNo", licenseno);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", location);
+                    da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
+                    ds = new DataSet();
+                    da.Fill(ds, "APOS_ActiveFeature");
+                    // A module with no stored row for these keys keeps its current check state.
+                    if (ds.Tables["APOS_ActiveFeature"].Rows.Count > 0)
+                    {
+                        chkactive = ds.Tables["APOS_ActiveFeature"].Rows[0]["Active"].ToString();
+                        // Both save paths store Active as bool.ToString(), so the stored text is
+                        // "True" or "False" and only "True" ticks the item.
+                        if (chkactive == "True")
+                        {
+                            checkedListBox1.SetItemCheckState(z, CheckState.Checked);
+                        }
+                        else
+                        {
+                            checkedListBox1.SetItemCheckState(z, CheckState.Unchecked);
+                        }
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.ToString());
+            }
+            finally
+            {
+                con.Close();
+            }
+
+        }
+
+        private void ACTIVEFEATURES_FormClosed(object sender, FormClosedEventArgs e)
+        {
+
+        }
+
+
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Save clears every row for this software type, licence, location and firm, then
+                // inserts one row per list item. Afterwards the table holds exactly one row per
+                // listed module, checked or not. Each statement runs on its own connection open,
+                // so a failure after the delete leaves only the rows inserted so far.
+                string str2 = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                cmd = new MySqlCommand(str2, con);
+                cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
+                cmd.Parameters.AddWithValue("@Location", location);
+                cmd.Parameters.AddWithValue("@Firm", firm);             
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                // Unchecked modules are written too, with Active "False", so that loading can tell
+                // them apart from modules that have no row.
+                for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                {
+                    if (checkedListBox1.GetItemChecked(z))
+                    {
+                        check = true;
+                        str = (string)checkedListBox1.Items[z];
+                    }
+                    else
+                    {
+                        check = false;
+                        str = (string)checkedListBox1.Items[z];
+                    }
+                    string str1 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                    cmd = new MySqlCommand(str1, con);
+                    cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                    cmd.Parameters.AddWithValue("@Module_Name", str);
+                    cmd.Parameters.AddWithValue("@Active", check.ToString());
+                    cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
+                    cmd.Parameters.AddWithValue("@Location", location);
+                    cmd.Parameters.AddWithValue("@Firm", firm);
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                }
+                MessageBox.Show("Record Saved Successfully");
+
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.ToString());
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogbtn = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+            if (dialogbtn == DialogResult.OK)
+            {
+                this.Close();
+            }
+        }
+
+        private void toolStripClose_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogbtn = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+            if (dialogbtn == DialogResult.OK)
+            {
+                this.Close();
+            }
+        }
+
+        private void ACTIVEFEATURES_KeyDown(object sender, KeyEventArgs e)
+        {
+            // KeyPreview is set on the form, so Escape and F1 reach this handler even when the
+            // checklist has focus.
+            if (e.KeyCode == Keys.Escape)
+            {
+                DialogResult dialogbtn = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                if (dialogbtn == DialogResult.OK)
+                {
+                    this.Close();
+                }
+                if (dialogbtn == DialogResult.Cancel)
+                {
+                    return;
+                }
+            }
+            // F1 saves without deleting. Each listed module is updated if a row exists and
+            // inserted otherwise. Rows for names not in the list are left as they are.
+            if (e.KeyCode == Keys.F1)
+            {
+                try
+                {
+                    for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                    {
+                        if (checkedListBox1.GetItemChecked(z))
+                        {
+                            check = true;
+                            str = (string)checkedListBox1.Items[z];
+                        }
+                        else
+                        {
+                            check = false;
+                            str = (string)checkedListBox1.Items[z];
+                        }
+                        // The connection is opened per module and must be closed before the next
+                        // Open, which is why every branch closes it straight after its command.
+                        con.Open();
+                        string str3 = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        cmd = new MySqlCommand(str3, con);
+                        cmd.Parameters.AddWithValue("@Module_Name", str);
+                        cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                        cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
+                        cmd.Parameters.AddWithValue("@Location", location);
+                        cmd.Parameters.AddWithValue("@Firm", firm);
+                        MySqlDataReader dr = null;
+                        dr = cmd.ExecuteReader();
+                        // HasRows is copied into a local before con.Close because the update or
+                        // insert below reopens the same connection, and closing it also ends this
+                        // reader.
+                        bool rdrd = dr != null && dr.HasRows;
+                        con.Close();
+                        if (rdrd)
+                        {
+                            string str2 = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                            cmd = new MySqlCommand(str2, con);
+                            cmd.Parameters.AddWithValue("@Active", check.ToString());
+                            cmd.Parameters.AddWithValue("@Module_Name", str);
+                            cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                            cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
+                            cmd.Parameters.AddWithValue("@Location", location);
+                            cmd.Parameters.AddWithValue("@Firm", firm);
+                            con.Open();
+                            cmd.ExecuteNonQuery();
+                            con.Close();
+
+                        }
+                        if (rdrd == false)
+                        {
+                            string str1 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                            cmd = new MySqlCommand(str1, con);
+                            cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
+                            cmd.Parameters.AddWithValue("@Module_Name", str);
+                            cmd.Parameters.AddWithValue("@Active", check.ToString());
+                            cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
+                            cmd.Parameters.AddWithValue("@Location", location);
+                            cmd.Parameters.AddWithValue("@Firm", firm);
+                            con.Open();
+                            cmd.ExecuteNonQuery();
+                            con.Close();
+                        }
+                    }
+                    MessageBox.Show("Record Saved Successfully");
+                }
+                catch (SqlException ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
+                catch (Exception er)
+                {
+                    MessageBox.Show(er.ToString());
+                }
+                finally
+                {
+                    con.Close();
+                }
+            }
+        }
+
+        private void checkedListBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
