@@ -18,7 +18,7 @@ namespace LICENSE_DETAIL
         {
             // This single connection is shared by every query in the form. Each step opens and
             // closes it around its own command.
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = app_user; Pwd = <password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
 

@@ -24,7 +24,7 @@ namespace LICENSE_DETAIL
         {
             // The connection is opened and closed around each command, so one instance serves
             // every handler on this form.
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
 

@@ -35,7 +35,7 @@ namespace LICENSE_DETAIL
 
         public GARMENTACTIVEFEATURES()
         {
-            con = new MySqlConnection("Server = db.licensehost.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
 

@@ -29,7 +29,7 @@ namespace LICENSE_DETAIL
         {
             // The connection is only created here. Each database step opens it as needed, and
             // every handler closes it again in its finally block.
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
 
         }

@@ -19,7 +19,7 @@ namespace LICENSE_DETAIL
         {
             // This single connection is shared by all handlers. Each command opens it just before
             // running and closes it right after.
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = appuser; Pwd = <password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
 

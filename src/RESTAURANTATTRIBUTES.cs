@@ -28,7 +28,7 @@ namespace LICENSE_DETAIL
 
         public RESTAURANTATTRIBUTES()
         {
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = <DB_USER>; Pwd = <DB_PASSWORD>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
 
         }

@@ -22,7 +22,7 @@ namespace LICENSE_DETAIL
 
         public RETAILATTRIBUTES()
         {
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
         /// <summary>

@@ -19,7 +19,7 @@ namespace LICENSE_DETAIL
         {
             // A single connection is shared by all handlers. Each step opens it just before a
             // statement and closes it right after.
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
         /// <summary>

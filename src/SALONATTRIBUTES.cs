@@ -23,7 +23,7 @@ namespace LICENSE_DETAIL
         MySqlConnection con = new MySqlConnection();
         public SALONATTRIBUTES()
         {
-            con = new MySqlConnection("Server = mysql.example; Port = 3306; Database = TELRONO_FARS; Uid = <db-user>; Pwd = <db-password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
         /// <summary>

@@ -26,7 +26,7 @@ namespace LICENSE_DETAIL
         public UPDATEDELETELICENSE()
         {
 
-            con = new MySqlConnection("Server = db.example; Port = 3306; Database = TELRONO_FARS; Uid = app_user; Pwd = <password>;");
+            con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
         /// <summary>
