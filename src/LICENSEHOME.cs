@@ -450,7 +450,7 @@ namespace LICENSE_DETAIL
                     // The first matching row fills the date, notes and status. When there is no
                     // match, only the notes are cleared and the date and status keep their earlier
                     // values.
-                    dateLIC.Text = dsLIC.Tables[0].Rows[0]["LicenseDate"].ToString();
+                    dateLIC.Value = Convert.ToDateTime(dsLIC.Tables[0].Rows[0]["LicenseDate"]);
                     txtOTHERDETAIL.Text = dsLIC.Tables[0].Rows[0]["OtherDetail"].ToString();
                     cmbSTATUS.Text = dsLIC.Tables[0].Rows[0]["Status"].ToString();
                 }
