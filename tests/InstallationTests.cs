@@ -151,62 +151,45 @@ namespace LICENSE_DETAIL.Tests
         [InlineData("AUTOPART"), InlineData("BOOK"), InlineData("GARMENT"), InlineData("RESTAURANT"), InlineData("RETAIL"), InlineData("SALON")]
         public void Attributes_apply_replaces_the_rows_reopen_shows_the_ticks_and_f1_keeps_other_rows(string type)
         {
-            LICENSEACTIVE active = Enroll(type);
-            Click(active, "btnATTRIBUTES");
-            Form form = Application.OpenForms.Cast<Form>().Last();
-            Assert.Equal(type + "ATTRIBUTES", form.GetType().Name);
-            CheckedListBox list = Get<CheckedListBox>(form, "checkedListBox1");
-            string first = (string)list.Items[0], second = (string)list.Items[1], third = (string)list.Items[2];
-            list.SetItemChecked(0, true);
-            list.SetItemChecked(2, true);
-            Click(form, "btnApply");
-            const string select = "select Attributes, Active from TELRONO_ATTRIBUTES where Firm=@p0 and Location='PUNE' and LicenseNo='LIC-1' and Machine_Name='SERVER1' and SoftwareType=@p1";
-            var rows = Rows(FARS, select, firm, type);
-            Assert.Equal(list.Items.Count, rows.Count);
-            Assert.Equal(new[] { first, third }, rows.Where(r => (string)r[1] == "True").Select(r => (string)r[0]).OrderBy(a => a));
-
-            Click(active, "btnATTRIBUTES");
-            Form again = Application.OpenForms.Cast<Form>().Last();
-            CheckedListBox ticks = Get<CheckedListBox>(again, "checkedListBox1");
-            Assert.Equal(new[] { first, third }, ticks.CheckedItems.Cast<string>());
-
-            Exec(FARS, "insert into TELRONO_ATTRIBUTES values('NOT LISTED','True','SERVER1',@p1,'LIC-1','PUNE',@p0)", firm, type);
-            ticks.SetItemChecked(0, false);
-            ticks.SetItemChecked(1, true);
-            Key(again, System.Windows.Forms.Keys.F1);
-            rows = Rows(FARS, select, firm, type);
-            Assert.Equal(list.Items.Count + 1, rows.Count);
-            Assert.Equal(new[] { "NOT LISTED", second, third }, rows.Where(r => (string)r[1] == "True").Select(r => (string)r[0]).OrderBy(a => a == "NOT LISTED" ? "" : a));
-
-            Click(again, "btnApply");
-            Assert.Equal(list.Items.Count, Rows(FARS, select, firm, type).Count);
-            Assert.Equal(new[] { "Record Saved Successfully", "Record Saved Successfully", "Record Saved Successfully" }, Shown);
+            Ticks(type, "ATTRIBUTES", "btnApply",
+                  "select Attributes, Active from TELRONO_ATTRIBUTES where Firm=@p0 and Location='PUNE' and LicenseNo='LIC-1' and Machine_Name='SERVER1' and SoftwareType=@p1",
+                  "insert into TELRONO_ATTRIBUTES values('NOT LISTED','True','SERVER1',@p1,'LIC-1','PUNE',@p0)");
         }
 
         [Theory]
         [InlineData("BOOK"), InlineData("GARMENT"), InlineData("RESTAURANT"), InlineData("RETAIL"), InlineData("SALON")]
         public void Active_features_save_replaces_the_rows_reopen_shows_the_ticks_and_f1_keeps_other_rows(string type)
         {
+            Ticks(type, "ACTIVEFEATURES", "btnSave",
+                  "select Module_Name, Active from TELRONO_ACTIVEFEATURE where Firm=@p0 and Location='PUNE' and LicenseNo='LIC-1' and SoftwareType=@p1",
+                  "insert into TELRONO_ACTIVEFEATURE values(@p1,'NOT LISTED','True','LIC-1','PUNE',@p0)");
+        }
+
+        /// <summary>
+        /// Save replaces the installation's rows with one per list item, reopening shows the same
+        /// ticks, and F1 updates or inserts the listed items while a row for an unlisted name stays.
+        /// </summary>
+        void Ticks(string type, string kind, string save, string select, string insertUnlisted)
+        {
             LICENSEACTIVE active = Enroll(type);
-            Click(active, "btnACTIVEFEATURES");
+            Click(active, "btn" + kind);
             Form form = Application.OpenForms.Cast<Form>().Last();
-            Assert.Equal(type + "ACTIVEFEATURES", form.GetType().Name);
+            Assert.Equal(type + kind, form.GetType().Name);
             CheckedListBox list = Get<CheckedListBox>(form, "checkedListBox1");
             string first = (string)list.Items[0], second = (string)list.Items[1], third = (string)list.Items[2];
             list.SetItemChecked(0, true);
             list.SetItemChecked(2, true);
-            Click(form, "btnSave");
-            const string select = "select Module_Name, Active from TELRONO_ACTIVEFEATURE where Firm=@p0 and Location='PUNE' and LicenseNo='LIC-1' and SoftwareType=@p1";
+            Click(form, save);
             var rows = Rows(FARS, select, firm, type);
             Assert.Equal(list.Items.Count, rows.Count);
             Assert.Equal(new[] { first, third }, rows.Where(r => (string)r[1] == "True").Select(r => (string)r[0]).OrderBy(a => a));
 
-            Click(active, "btnACTIVEFEATURES");
+            Click(active, "btn" + kind);
             Form again = Application.OpenForms.Cast<Form>().Last();
             CheckedListBox ticks = Get<CheckedListBox>(again, "checkedListBox1");
             Assert.Equal(new[] { first, third }, ticks.CheckedItems.Cast<string>());
 
-            Exec(FARS, "insert into TELRONO_ACTIVEFEATURE values(@p1,'NOT LISTED','True','LIC-1','PUNE',@p0)", firm, type);
+            Exec(FARS, insertUnlisted, firm, type);
             ticks.SetItemChecked(0, false);
             ticks.SetItemChecked(1, true);
             Key(again, System.Windows.Forms.Keys.F1);
@@ -214,7 +197,7 @@ namespace LICENSE_DETAIL.Tests
             Assert.Equal(list.Items.Count + 1, rows.Count);
             Assert.Equal(new[] { "NOT LISTED", second, third }, rows.Where(r => (string)r[1] == "True").Select(r => (string)r[0]).OrderBy(a => a == "NOT LISTED" ? "" : a));
 
-            Click(again, "btnSave");
+            Click(again, save);
             Assert.Equal(list.Items.Count, Rows(FARS, select, firm, type).Count);
             Assert.Equal(new[] { "Record Saved Successfully", "Record Saved Successfully", "Record Saved Successfully" }, Shown);
         }

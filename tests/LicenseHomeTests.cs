@@ -41,6 +41,7 @@ namespace LICENSE_DETAIL.Tests
             Assert.Equal(new[] { "ACME", "BETA", "ZETA" }, Column(home, 0));
             Assert.Equal(new DateTime(2026, 1, 5), Get<DataGridView>(home, "dgvLICDETAIL").Rows[0].Cells[3].Value);
             Assert.Equal(new object[] { "Active", "InActive" }, Get<ComboBox>(home, "cmbSTATUS").Items.Cast<object>());
+            Assert.Equal("LICENSE DETAIL", home.Text);
             Assert.Empty(Shown);
         }
 
