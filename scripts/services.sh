@@ -18,7 +18,7 @@ SQL
 mysql PCSNPLICENSE < "$root/db/PCSNPLICENSE.sql"
 mysql TELRONO_FARS < "$root/db/TELRONO_FARS.sql"
 
-dotnet build "$root/stubs/TdsStub" -c Release -v q -nologo -clp:ErrorsOnly -clp:NoSummary
+dotnet build "$root/stubs/TdsStub" -c Release -v q -nologo "-clp:ErrorsOnly;NoSummary"
 STUB_PID=
 if ! (echo >/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
     dotnet "$root/stubs/TdsStub/bin/Release/net10.0/TdsStub.dll" >/tmp/tdsstub.log 2>&1 &
