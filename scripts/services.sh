@@ -1,22 +1,21 @@
 # Starts what LICENSE_DETAIL needs on this machine: MariaDB with the databases PCSNPLICENSE and
-# TELRONO_FARS, their user and their tables (created where missing), the SQL Server stand-in from
-# stubs/ in front of PCSNPLICENSE, and Xvfb where there is no display.
+# TELRONO_FARS (and PCSNPLICENSE_TEST and TELRONO_FARS_TEST for the tests), their user and their
+# tables (created where missing), the SQL Server stand-in from stubs/ in front of PCSNPLICENSE, and
+# Xvfb where there is no display.
 # Sourced by ./start and ./test; stop_services stops what it started.
 root=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
 for i in $(seq 30); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
-mysql <<SQL
-CREATE DATABASE IF NOT EXISTS PCSNPLICENSE;
-CREATE DATABASE IF NOT EXISTS TELRONO_FARS;
+for db in PCSNPLICENSE TELRONO_FARS PCSNPLICENSE_TEST TELRONO_FARS_TEST; do
+    mysql <<SQL
+CREATE DATABASE IF NOT EXISTS $db;
 CREATE USER IF NOT EXISTS 'licuser'@'localhost' IDENTIFIED BY 'licpass';
 CREATE USER IF NOT EXISTS 'licuser'@'127.0.0.1' IDENTIFIED BY 'licpass';
-GRANT ALL ON PCSNPLICENSE.* TO 'licuser'@'localhost';
-GRANT ALL ON TELRONO_FARS.* TO 'licuser'@'localhost';
-GRANT ALL ON PCSNPLICENSE.* TO 'licuser'@'127.0.0.1';
-GRANT ALL ON TELRONO_FARS.* TO 'licuser'@'127.0.0.1';
+GRANT ALL ON $db.* TO 'licuser'@'localhost';
+GRANT ALL ON $db.* TO 'licuser'@'127.0.0.1';
 SQL
-mysql PCSNPLICENSE < "$root/db/PCSNPLICENSE.sql"
-mysql TELRONO_FARS < "$root/db/TELRONO_FARS.sql"
+    mysql $db < "$root/db/${db%_TEST}.sql"
+done
 
 dotnet build "$root/stubs/TdsStub" -c Release -v q -nologo "-clp:ErrorsOnly;NoSummary"
 STUB_PID=

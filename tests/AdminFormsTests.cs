@@ -52,7 +52,7 @@ namespace LICENSE_DETAIL.Tests
             Type(q, "txtQUERY", "create table " + table + " (ID int)");
             Click(q, "btnEXECUTE");
             Assert.Equal("QUERY EXECUTED SUCCESSFULLY", Shown.Single());
-            Assert.Single(Rows(FARS, "select * from information_schema.tables where table_schema='TELRONO_FARS' and table_name=@p0", table));
+            Assert.Single(Rows(FARS, "select * from information_schema.tables where table_schema=database() and table_name=@p0", table));
 
             Type(q, "txtQUERY", "alter table " + table + " add NAME nvarchar(20)");
             Click(q, "btnEXECUTE");

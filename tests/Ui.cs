@@ -95,10 +95,12 @@ namespace LICENSE_DETAIL.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
         }
 
-        static MySqlConnection Connect(string database)
+        // setting: "PCSNPLICENSE" or "TELRONO_FARS"; the database is the one that setting names.
+        static MySqlConnection Connect(string setting)
         {
-            var csb = new MySqlConnectionStringBuilder(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
-            csb.Database = database;
+            var settings = System.Configuration.ConfigurationManager.ConnectionStrings;
+            var csb = new MySqlConnectionStringBuilder(settings["TELRONO_FARS"].ConnectionString);
+            if (setting == "PCSNPLICENSE") csb.Database = new System.Data.SqlClient.SqlConnectionStringBuilder(settings[setting].ConnectionString).InitialCatalog;
             var con = new MySqlConnection(csb.ConnectionString);
             con.Open();
             return con;
