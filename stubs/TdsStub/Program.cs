@@ -31,7 +31,6 @@ class Session
 {
     const int PacketSize = 4096;
     const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     readonly TcpClient client;
     readonly NetworkStream stream;
     readonly string mysqlHost;
@@ -56,7 +55,7 @@ class Session
                 {
                     case 0x12: Send(PreloginResponse()); break;
                     case 0x10: if (!Login(data)) return; break;
-                    case 0x01: Send(Execute(Encoding.Unicode.GetString(data, SkipHeaders(data), data.Length - SkipHeaders(data)), new List<MySqlParameter>(), false)); break;
+                    case 0x01: Send(Execute(Encoding.Unicode.GetString(data.AsSpan(SkipHeaders(data))), new List<MySqlParameter>(), false)); break;
                     case 0x03: Send(Rpc(data)); break;
                     case 0x06: var w = new Tokens(); w.Done(0xFD, DoneAttn, 0, 0); Send(w); break;
                     default: var e = new Tokens(); e.Error(50000, "TDS stand-in: unsupported packet type " + type); e.Done(0xFD, DoneError, 0, 0); Send(e); break;
@@ -280,7 +279,7 @@ class Session
             else if (t == typeof(double) || t == typeof(float)) { kinds[i] = 'f'; w.Byte(0x6D); w.Byte(8); }
             else if (t == typeof(bool)) { kinds[i] = 'b'; w.Byte(0x68); w.Byte(1); }
             else if (t == typeof(byte[])) { kinds[i] = 'x'; w.Byte(0xA5); w.UShort(8000); }
-            else { kinds[i] = 's'; w.Byte(0xE7); w.UShort(8000); w.Bytes(Collation); }
+            else { kinds[i] = 's'; w.Byte(0xE7); w.UShort(8000); w.Bytes(Tokens.Collation); }
             w.BVarchar(reader.GetName(i));
         }
         ulong rows = 0;
@@ -330,6 +329,7 @@ class Session
 /// <summary>A token stream being built, little-endian as TDS wants it.</summary>
 class Tokens
 {
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     readonly MemoryStream ms = new MemoryStream();
     int lastDone = -1;
 
@@ -372,7 +372,7 @@ class Tokens
     public void EnvCollation()
     {
         Byte(0xE3); UShort(1 + 1 + 5 + 1);
-        Byte(7); Byte(5); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); Byte(0);
+        Byte(7); Byte(5); Bytes(Collation); Byte(0);
     }
 }
 
