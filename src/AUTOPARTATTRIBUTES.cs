@@ -10,7 +10,7 @@ namespace LICENSE_DETAIL
     public partial class AUTOPARTATTRIBUTES : Form
     {
         /// <summary>
-        /// Every query and command in this form shares this one connection; each step opens it and
+        /// Every query and command in this form shares this one connection; each handler opens it and
         /// closes it before the next one opens it again.
         /// </summary>
         MySqlConnection con = new MySqlConnection();
@@ -112,8 +112,9 @@ namespace LICENSE_DETAIL
               cmd.Parameters.AddWithValue("@Location", location);
               cmd.Parameters.AddWithValue("@Firm", firm);
               con.Open();
+              MySqlTransaction tran = con.BeginTransaction();
+              cmd.Transaction = tran;
               cmd.ExecuteNonQuery();
-              con.Close();
              // Unchecked items are saved too, as "False". Every listed item therefore ends up with
              // a row.
              for (int b = 0; b < checkedListBox1.Items.Count; b++)
@@ -132,7 +133,7 @@ namespace LICENSE_DETAIL
                     }                   
                       
                     string d = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(d, con);
+                    cmd = new MySqlCommand(d, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
                     cmd.Parameters.AddWithValue("@Machine_Name", mname);
@@ -140,13 +141,12 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    // No transaction wraps the delete and these inserts. If an insert fails, the
-                    // delete and any earlier inserts stay, and the later items get no row.
-                    con.Open();
+                    // The delete and these inserts run in one transaction, so a failing insert
+                    // leaves the old rows in place.
                     cmd.ExecuteNonQuery();
-                    con.Close();                   
                    
                 }
+              tran.Commit();
               MessageBox.Show("Record Saved Successfully");
             }
           catch (System.Data.SqlClient.SqlException ee1)

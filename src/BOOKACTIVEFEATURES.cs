@@ -108,8 +108,8 @@ namespace LICENSE_DETAIL
             {
                 // Save clears every row for this software type, licence, location and firm, then
                 // inserts one row per list item. Afterwards the table holds exactly one row per
-                // listed module, checked or not. Each statement runs on its own connection open,
-                // so a failure after the delete leaves only the rows inserted so far.
+                // listed module, checked or not. The statements run in one transaction, so a
+                // failure after the delete leaves the old rows in place.
                 string str2 = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
                 cmd = new MySqlCommand(str2, con);
                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
@@ -117,8 +117,9 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);             
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 // Unchecked modules are written too, with Active "False", so that loading can tell
                 // them apart from modules that have no row.
                 for (int z = 0; z < checkedListBox1.Items.Count; z++)
@@ -134,17 +135,16 @@ namespace LICENSE_DETAIL
                         str = (string)checkedListBox1.Items[z];
                     }
                     string str1 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(str1, con);
+                    cmd = new MySqlCommand(str1, con, tran);
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
 
             }

@@ -16,8 +16,8 @@ namespace LICENSE_DETAIL
 
         public BOOKATTRIBUTES()
         {
-            // This single connection is shared by every query in the form. Each step opens and
-            // closes it around its own command.
+            // This single connection is shared by every query in the form. Each handler opens and
+            // closes it around its own commands.
             con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
@@ -114,9 +114,8 @@ namespace LICENSE_DETAIL
 
         /// <summary>
         /// Apply deletes every row for this firm, location, licence, software type and machine,
-        /// then inserts one row per list item. The delete and the inserts run as separate commands.
-        /// If an insert fails partway, the deleted rows stay gone and only the items before the
-        /// failing one are saved.
+        /// then inserts one row per list item. The delete and the inserts run in one transaction,
+        /// so if an insert fails partway, the old rows stay as they were.
         /// </summary>
         private void btnApply_Click(object sender, EventArgs e)
         {
@@ -139,8 +138,9 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Firm", firm);
 
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
                 // Unchecked items are written too, as "False", so after a full Apply each list
                 // item has exactly one row.
@@ -159,7 +159,7 @@ namespace LICENSE_DETAIL
                 
                     string sql = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)" +
                          "values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(sql, con);
+                    cmd = new MySqlCommand(sql, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     // bool.ToString() stores "True" or "False". Load compares against the exact
                     // text "True", so both sides must keep this form.
@@ -170,11 +170,10 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
 
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close(); 
 
                 }
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
 
             }

@@ -22,7 +22,7 @@ namespace LICENSE_DETAIL
 
         public DBConfiguration()
         {
-            // The connection is opened and closed around each command, so one instance serves
+            // The connection is opened and closed within each handler, so one instance serves
             // every handler on this form.
             con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
@@ -73,6 +73,10 @@ namespace LICENSE_DETAIL
             {
                 MessageBox.Show(ex.ToString());
             }
+            finally
+            {
+                con.Close();
+            }
         }
 
         private void DBConfiguration_Load(object sender, EventArgs e)
@@ -82,7 +86,7 @@ namespace LICENSE_DETAIL
 
         /// <summary>
         /// Lists the sessions stored for the current firm, location, licence and software type. If
-        /// none are stored, the combo's existing items are left as they were.
+        /// none are stored, the combo is emptied.
         /// </summary>
         private void SESSIONBIND()
         {
@@ -104,6 +108,10 @@ namespace LICENSE_DETAIL
                     // Clears the selection so no session's limits show until one is picked or
                     // typed.
                     cmbSESSION.SelectedIndex = -1;
+                }
+                else
+                {
+                    cmbSESSION.DataSource = null;
                 }
                 
                 // Focuses the session combo so Enter navigation starts from it.
@@ -137,16 +145,17 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LICENSENO", licenseno);
                 cmd.Parameters.AddWithValue("@LOCATION", location);
                 cmd.Parameters.AddWithValue("@FIRM", firm);
-                // The delete runs and commits on its own before the insert is built. A failure in
-                // the insert leaves the key with no row.
+                // The delete and the insert run in one transaction, so a failing insert leaves the
+                // key's old row in place.
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 string qr2 = "insert into TELRONO_DBCONFIG(SESSION,TOTITEM,TOTEMP,TOTSUPP,TOTCUST,TOTBILL,TOTSR,TOTPUR,TOTWAST,TOTRETURN," +
                              "TOTTISSUE,TOTTRECEIPT,TOTTINTERNAL,TOTAR,TOTAS,TOTDB,TOTORDER,TOTJOB,TOTPACKAGE,TOTPOS,TOTFIRM,PLANTYPE,DF," +
                              "SOFTWARETYPE,MACHINE_NAME,LICENSENO,LOCATION,FIRM) values(@SESSION,@TOTITEM,@TOTEMP,@TOTSUPP,@TOTCUST,@TOTBILL,@TOTSR,@TOTPUR,@TOTWAST,@TOTRETURN,@TOTTISSUE," +
                              "@TOTTRECEIPT,@TOTTINTERNAL,@TOTAR,@TOTAS,@TOTDB,@TOTORDER,@TOTJOB,@TOTPACKAGE,@TOTPOS,@TOTFIRM,@PLANTYPE,@DF,@SOFTWARETYPE,@MACHINE_NAME,@LICENSENO,@LOCATION,@FIRM)";
-                cmd = new MySqlCommand(qr2, con);
+                cmd = new MySqlCommand(qr2, con, tran);
                 cmd.Parameters.AddWithValue("@SESSION", cmbSESSION.Text.Trim());
                 // Limits are sent as the trimmed text of each box, and the code does not check
                 // that it is a number. For example, " 250 " is sent as "250".
@@ -177,8 +186,8 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LICENSENO", licenseno);
                 cmd.Parameters.AddWithValue("@LOCATION", location);
                 cmd.Parameters.AddWithValue("@FIRM", firm);
-                con.Open();
                 cmd.ExecuteNonQuery();
+                tran.Commit();
                 con.Close();
                 MessageBox.Show("DB Config Saved Successfully");
                 // Reloads the list so a newly typed session appears in the combo.
@@ -191,6 +200,11 @@ namespace LICENSE_DETAIL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                // Closing with the transaction still open rolls it back.
+                con.Close();
             }
         }
 

@@ -71,6 +71,10 @@ namespace LICENSE_DETAIL
                     cmbSESSION.DisplayMember = "SESSION";
                     cmbSESSION.SelectedIndex = -1;
                 }
+                else
+                {
+                    cmbSESSION.DataSource = null;
+                }
 
                 ActiveControl = cmbSESSION;
             }
@@ -89,7 +93,9 @@ namespace LICENSE_DETAIL
             try
             {
                 // Old FTP rows for this exact context+session are cleared
-                // first so this save always lands exactly one row.
+                // first so this save always lands exactly one row. The delete
+                // and the insert run in one transaction, which the finally
+                // block's Close rolls back if the insert fails.
                 str = "delete from TELRONO_FTPINFO where SESSION=@SESSION and SERVERNAME=@SERVERNAME and SOFTWARETYPE=@SOFTWARETYPE and LICENSENO=@LICENSENO and LOCATION=@LOCATION and FIRM=@FIRM";
                 cmd = new MySqlCommand(str, con);
                 cmd.Parameters.AddWithValue("@SESSION", cmbSESSION.Text.Trim());
@@ -99,11 +105,12 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LOCATION", location);
                 cmd.Parameters.AddWithValue("@FIRM", firm);
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
                 str = "insert into TELRONO_FTPINFO(ServerName,UserId,Password,DatabaseName,FtpHost,FtpPath,FtpUid,FtpPwd,GDriveFolderId,OAuthClientId,OAuthClientSecret,ReceiverMailId,SenderMailId,SenderPassword,BackupPath,PathLink,BackupTime,Active,SoftwareType,LicenseNo,Location,Session,Firm)values(@ServerName,@UserId,@Password,@DatabaseName,@FtpHost,@FtpPath,@FtpUid,@FtpPwd,@GDriveFolderId,@OAuthClientId,@OAuthClientSecret,@ReceiverMailId,@SenderMailId,@SenderPassword,@BackupPath,@PathLink,@BackupTime,@Active,@SoftwareType,@LicenseNo,@Location,@Session,@Firm)";
-                cmd = new MySqlCommand(str, con);
+                cmd = new MySqlCommand(str, con, tran);
                 cmd.Parameters.AddWithValue("@ServerName", mname);
                 cmd.Parameters.AddWithValue("@UserId", txtDBUid.Text.Trim());
                 cmd.Parameters.AddWithValue("@Password", txtDBPwd.Text.Trim());
@@ -127,8 +134,8 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Session", cmbSESSION.Text.Trim());
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                con.Open();
                 cmd.ExecuteNonQuery();
+                tran.Commit();
                 con.Close();
 
                 MessageBox.Show("FTP Config Saved Successfully");

@@ -118,8 +118,8 @@ namespace LICENSE_DETAIL
         {
             try
             {
-                // No transaction is used. If an insert below throws, the deleted rows stay deleted
-                // and only the items before the failure are written back.
+                // The delete and the inserts run in one transaction. If an insert below throws,
+                // the finally block's Close rolls it back and the old rows stay.
                 string delstring = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
                 cmd = new MySqlCommand(delstring, con);
                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
@@ -127,8 +127,9 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     if (checkedListBox1.GetItemChecked(i))
@@ -143,7 +144,7 @@ namespace LICENSE_DETAIL
                     }
 
                     string inrtstring = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(inrtstring, con);
+                    cmd = new MySqlCommand(inrtstring, con, tran);
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
                     // Stored as text so that Load can compare it with "True".
@@ -151,10 +152,9 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (System.Data.SqlClient.SqlException ex)

@@ -126,12 +126,12 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                // Each statement runs on its own, outside any transaction. If an insert fails, the
-                // delete and the earlier inserts stay. Later items get no row, and Load then shows
-                // them unchecked.
+                // The statements run in one transaction. If an insert fails, the finally block's
+                // Close rolls it back and the old rows stay.
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
                 for (int k = 0; k < checkedListBox1.Items.Count; k++)
                 {
@@ -146,7 +146,7 @@ namespace LICENSE_DETAIL
                         str = (string)checkedListBox1.Items[k];
                     }
                     string query = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(query, con);
+                    cmd = new MySqlCommand(query, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     // Stored as the text "True" or "False", which matches the comparison in Load.
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -155,11 +155,10 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 // Reached only when the delete and every insert have succeeded.
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (SqlException ex)

@@ -380,11 +380,15 @@ namespace LICENSE_DETAIL
                 da.Fill(dsFirm);
                 if (dsFirm.Tables[0].Rows.Count > 0)
                 {
-                    // The list is replaced only when the firm has machines. For an unknown or
-                    // empty firm, the previous machine list stays in place.
+                    // The list is replaced when the firm has machines. For an unknown or empty
+                    // firm, it is emptied.
                     this.cmbMNAME.DataSource = dsFirm.Tables[0];
                     this.cmbMNAME.DisplayMember = "MachineName";
                     cmbMNAME.SelectedIndex = -1;
+                }
+                else
+                {
+                    this.cmbMNAME.DataSource = null;
                 }
             }
             catch (SqlException sqEx)
@@ -418,6 +422,10 @@ namespace LICENSE_DETAIL
                     this.cmbLICNO.DataSource = dsMName.Tables[0];
                     this.cmbLICNO.DisplayMember = "LicenseNo";
                     cmbLICNO.SelectedIndex = -1;
+                }
+                else
+                {
+                    this.cmbLICNO.DataSource = null;
                 }
             }
             catch (SqlException sqEx)

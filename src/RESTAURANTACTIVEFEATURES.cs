@@ -17,8 +17,8 @@ namespace LICENSE_DETAIL
         bool check;
         public RESTAURANTACTIVEFEATURES()
         {
-            // This single connection is shared by all handlers. Each command opens it just before
-            // running and closes it right after.
+            // This single connection is shared by all handlers. Each handler opens it just before
+            // its commands run and closes it right after.
             con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
@@ -110,11 +110,12 @@ namespace LICENSE_DETAIL
                                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                                 cmd.Parameters.AddWithValue("@Location", location);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                // The delete gets its own open and close because every insert
-                                // below opens and closes the same shared connection.
+                                // The delete and every insert below run in one transaction on
+                                // this open connection.
                                 con.Open();
+                                MySqlTransaction tran = con.BeginTransaction();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
@@ -135,7 +136,7 @@ namespace LICENSE_DETAIL
                     }
 
                                 string cmdstr = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                                cmd = new MySqlCommand(cmdstr, con);
+                                cmd = new MySqlCommand(cmdstr, con, tran);
                                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                                 cmd.Parameters.AddWithValue("@Module_Name", str);
                                 // Active is written as bool.ToString(), which is "True" or
@@ -145,13 +146,12 @@ namespace LICENSE_DETAIL
                                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                                 cmd.Parameters.AddWithValue("@Location", location);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
 
                 }
 
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (SqlException y)

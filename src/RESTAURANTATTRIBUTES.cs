@@ -146,12 +146,12 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                // Each statement opens and closes the connection on its own, with no transaction
-                // around them. A failure after the delete leaves only the items inserted before
-                // it, shows the error and skips the success message.
+                // The statements run in one transaction. A failure after the delete leaves the
+                // old rows in place, shows the error and skips the success message.
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
 
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
@@ -169,7 +169,7 @@ namespace LICENSE_DETAIL
                     }
 
                     String qry = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(qry, con);
+                    cmd = new MySqlCommand(qry, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     // Stored as "True" or "False", the strings Load compares against.
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -178,11 +178,10 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
 
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             

@@ -114,12 +114,12 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                // Each statement opens and closes the shared connection itself. If an insert
-                // throws, the delete has already run, and only the items before it have been
-                // written back.
+                // The statements run in one transaction on the shared connection. If an insert
+                // throws, the finally block's Close rolls it back and the old rows stay.
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
                 string p;
 
@@ -140,7 +140,7 @@ namespace LICENSE_DETAIL
 
                     p = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
 
-                    cmd = new MySqlCommand(p, con);
+                    cmd = new MySqlCommand(p, con, tran);
 
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
@@ -150,13 +150,12 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
 
                 // Reached only if the delete and every insert succeeded. Any exception skips the
                 // message and shows the full exception text instead.
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (SqlException ex)

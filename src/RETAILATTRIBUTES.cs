@@ -117,8 +117,9 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 // Every item is written, unchecked ones with Active "False", so after Apply the
                 // table holds exactly one row per listed attribute for this machine.
                 for (int i = 0; i < this.checkedListBox1.Items.Count; i++)
@@ -135,7 +136,7 @@ namespace LICENSE_DETAIL
                     }
                     string stradd = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)" +
                       "values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(stradd, con);
+                    cmd = new MySqlCommand(stradd, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     // Stored as "True" or "False", the same text Load compares against.
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -144,10 +145,9 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (SqlException AddValue)
@@ -160,7 +160,8 @@ namespace LICENSE_DETAIL
             }
             finally
             {
-                // Covers failures thrown between an Open and its Close inside the loop.
+                // Covers failures thrown after the Open; closing rolls back the uncommitted
+                // transaction.
                 con.Close();
             }
             #endregion

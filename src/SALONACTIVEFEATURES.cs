@@ -17,8 +17,8 @@ namespace LICENSE_DETAIL
         bool check;
         public SALONACTIVEFEATURES()
         {
-            // A single connection is shared by all handlers. Each step opens it just before a
-            // statement and closes it right after.
+            // A single connection is shared by all handlers. Each handler opens it just before its
+            // statements and closes it right after.
             con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["TELRONO_FARS"].ConnectionString);
             InitializeComponent();
         }
@@ -104,8 +104,9 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
 
 
                 // Every item is inserted, not just the checked ones, so unchecked modules are
@@ -124,7 +125,7 @@ namespace LICENSE_DETAIL
                     }
 
                     string str1 = @"insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(str1, con);
+                    cmd = new MySqlCommand(str1, con, tran);
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
                     // bool.ToString() gives "True" or "False", which is the text Load compares
@@ -133,20 +134,19 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (SqlException q)
             {
-                q.ToString();
+                MessageBox.Show(q.ToString());
             }
             catch (Exception w)
             {
-                w.ToString();
+                MessageBox.Show(w.ToString());
             }
             finally
             {

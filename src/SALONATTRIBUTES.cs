@@ -118,15 +118,15 @@ namespace LICENSE_DETAIL
                 cmd.Parameters.AddWithValue("@Location", location);
                 cmd.Parameters.AddWithValue("@Firm", firm);
                 #endregion
-                // Each command opens and closes the connection on its own, and the finally block
-                // closes it again if a step throws.
+                // The connection stays open for the inserts below, and the finally block closes
+                // it again if a step throws.
                 con.Open();
+                MySqlTransaction tran = con.BeginTransaction();
+                cmd.Transaction = tran;
                 int ir = cmd.ExecuteNonQuery();
-                con.Close();
                 #endregion
-                // The delete and the inserts are not run in one transaction. If an insert fails
-                // partway, the deleted rows stay gone, and the remaining items have no row until
-                // the next successful save.
+                // The delete and the inserts run in one transaction. If an insert fails partway,
+                // closing the connection rolls it back and the old rows stay.
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     if (checkedListBox1.GetItemChecked(i))
@@ -143,7 +143,7 @@ namespace LICENSE_DETAIL
                     }
                     #region INSERT RECORD
                     string insActive = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(insActive, con);
+                    cmd = new MySqlCommand(insActive, con, tran);
                     #region
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -153,11 +153,10 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
                     #endregion
-                    con.Open();
                     int er = cmd.ExecuteNonQuery();
-                    con.Close();
                     #endregion
                 }
+                tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
             catch (System.Data.SqlClient.SqlException Ex)

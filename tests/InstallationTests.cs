@@ -55,6 +55,12 @@ namespace LICENSE_DETAIL.Tests
             Assert.Equal("False", Get<ComboBox>(ftp, "cmbActive").Text);
             Assert.Single(Rows(FARS, "select * from TELRONO_FTPINFO where Firm=@p0 and ServerName='SERVER1' and LicenseNo='LIC-1' and Location='PUNE' and SoftwareType='RETAIL' and Session='S1'", firm));
 
+            // An emptied minutes box fails the insert: the saved row stays as it was.
+            Type(ftp, "txtAfterEveryMinute", "");
+            Click(ftp, "btnSAVEFTP");
+            Assert.Contains("BackupTime", Shown.Last());
+            Assert.Equal(15, Assert.Single(Rows(FARS, "select BackupTime from TELRONO_FTPINFO where Firm=@p0", firm))[0]);
+
             Click(ftp, "btnDELETEFTP");
             Assert.Equal("FTP Config Deleted Successfully", Shown.Last());
             Assert.Empty(Rows(FARS, "select * from TELRONO_FTPINFO where Firm=@p0", firm));
@@ -92,10 +98,20 @@ namespace LICENSE_DETAIL.Tests
             var rows = Rows(FARS, "select TOTITEM, TOTFIRM, MACHINE_NAME from TELRONO_DBCONFIG where FIRM=@p0 and LOCATION='PUNE' and LICENSENO='LIC-1' and SOFTWARETYPE='SALON' and SESSION='2026-27'", firm);
             Assert.Equal(new object[] { 300, 3, "SERVER1" }, Assert.Single(rows));
 
+            // A limit that is not a number fails the insert: the saved row stays, and the next save works.
+            Type(db, "cmbSESSION", "2026-27");
+            Type(db, "txtTotItem", "many");
+            Click(db, "btnSAVECONFIG");
+            Assert.Contains("TOTITEM", Shown.Last());
+            Assert.Equal(300, Assert.Single(Rows(FARS, "select TOTITEM from TELRONO_DBCONFIG where FIRM=@p0", firm))[0]);
+            Type(db, "txtTotItem", "400");
+            Click(db, "btnSAVECONFIG");
+            Assert.Equal("DB Config Saved Successfully", Shown.Last());
+
             Type(db, "cmbSESSION", "2026-27");
             Click(db, "btnDELETE");
             Assert.Empty(Rows(FARS, "select * from TELRONO_DBCONFIG where FIRM=@p0", firm));
-            Assert.Equal(2, Shown.Count);
+            Assert.Equal(4, Shown.Count);
         }
 
         static readonly string[] Tables = { "TELRONO_FTPINFO", "TELRONO_DBCONFIG", "TELRONO_ADMINNO", "TELRONO_ATTRIBUTES", "TELRONO_ACTIVEFEATURE" };
@@ -163,6 +179,16 @@ namespace LICENSE_DETAIL.Tests
             Ticks(type, "ACTIVEFEATURES", "btnSave",
                   "select Module_Name, Active from TELRONO_ACTIVEFEATURE where Firm=@p0 and Location='PUNE' and LicenseNo='LIC-1' and SoftwareType=@p1",
                   "insert into TELRONO_ACTIVEFEATURE values(@p1,'NOT LISTED','True','LIC-1','PUNE',@p0)");
+        }
+
+        [Fact]
+        public void Active_features_save_that_fails_shows_the_error()
+        {
+            LICENSEACTIVE active = Enroll("SALON");
+            Type(active, "cmbLOCATION", new string('P', 101));
+            Click(active, "btnACTIVEFEATURES");
+            Click(Opened<SALONACTIVEFEATURES>(), "btnSave");
+            Assert.Contains("Location", Assert.Single(Shown));
         }
 
         /// <summary>
