@@ -274,8 +274,8 @@ namespace LICENSE_DETAIL
         private void GETRESET()
         {
             // Each cleared combo fires its TextChanged handler. That handler queries the database,
-            // closes the connection in its finally, and leaves a list unchanged when nothing
-            // matches. The date and status are not reset here.
+            // closes the connection in its finally, and empties the machine or licence list when
+            // nothing matches. The date and status are not reset here.
             cmbFNAME.Text = "";
             cmbMNAME.Text = "";
             cmbLICNO.Text = "";
