@@ -20,8 +20,7 @@ namespace LICENSE_DETAIL
         bool check;
         string str;
         string chkactive;
-        string actPEODC;
-        string location, licenseno, softwaretype, mname, firm,session;
+        string location, licenseno, softwaretype, mname, firm;
 
         public AUTOPARTATTRIBUTES()
         {

@@ -12,7 +12,7 @@ namespace LICENSE_DETAIL
         MySqlDataAdapter da;
         DataSet ds;
         bool check;
-        string str, chkactive, actPEODC, location, licenseno, softwaretype, mname, firm, session;
+        string str, chkactive, location, licenseno, softwaretype, mname, firm;
 
         public BOOKATTRIBUTES()
         {

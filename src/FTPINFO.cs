@@ -16,16 +16,12 @@ namespace LICENSE_DETAIL
         MySqlDataAdapter da;
         DataSet ds;
         String str;
-        String chkactive;
-        String actPEODC;
 
         String location;
         String licenseno;
         String softwaretype;
         String mname;
         String firm;
-
-        String session;
 
         public FTPINFO()
         {

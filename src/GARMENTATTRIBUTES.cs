@@ -17,13 +17,11 @@ namespace LICENSE_DETAIL
         string str;
 
         string chkactive;
-        string actPEODC;
         string location;
         string licenseno;
         string softwaretype;
         string mname;
         string firm;
-        string session;
 
         public GARMENTATTRIBUTES()
         {

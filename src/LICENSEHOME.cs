@@ -17,7 +17,7 @@ namespace LICENSE_DETAIL
         SqlCommand cmd;
         SqlDataAdapter da;
         SqlDataReader reader;
-        DataSet ds, dsFirm, dsMName, dsLIC;
+        DataSet dsFirm, dsMName, dsLIC;
         DataTable dt;
 
         /// <summary>

@@ -18,13 +18,11 @@ namespace LICENSE_DETAIL
         Boolean check = false;
         String str;
         String chkactive;
-        String actPEODC;
         String location;
         String licenseno;
         String softwaretype;
         String mname;
         String firm;
-        String session;
 
         public RESTAURANTATTRIBUTES()
         {

@@ -12,13 +12,11 @@ namespace LICENSE_DETAIL
         private bool check;
         private string str;
         private string chkactive;
-        private string actPEODC;
         private string location;
         private string licenseno;
         private string softwaretype;
         private string mname;
         private string firm;
-        private string session;
        
         MySqlConnection con = new MySqlConnection();
         public SALONATTRIBUTES()

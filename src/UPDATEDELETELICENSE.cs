@@ -13,16 +13,12 @@ namespace LICENSE_DETAIL
     {
         MySqlConnection con = new MySqlConnection();
         MySqlCommand cmd;
-        MySqlDataAdapter da;
-        DataSet ds;
         string str;
         string softwaretype;
         string licenseno;
         string location;
-        string chkactive;
         string mname;
         string firm;
-        bool check;
         public UPDATEDELETELICENSE()
         {
 
