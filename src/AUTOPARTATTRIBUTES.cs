@@ -213,8 +213,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
 
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows has to be read before the connection closes. Closing the
                         // connection also closes the reader, which lets the next command use the
                         // connection.

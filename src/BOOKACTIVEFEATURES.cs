@@ -224,8 +224,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is copied into a local before con.Close because the update or
                         // insert below reopens the same connection, and closing it also ends this
                         // reader.

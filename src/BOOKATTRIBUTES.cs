@@ -257,8 +257,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
 
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is read before the connection closes, because the reader cannot
                         // be used after Close.
                         bool hasRows = (dr != null) && dr.HasRows;

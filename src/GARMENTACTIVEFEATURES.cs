@@ -237,8 +237,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is read before the connection is closed, because the reader
                         // cannot be used after that.
                         bool f1 = dr != null && dr.HasRows;

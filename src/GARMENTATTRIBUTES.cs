@@ -223,8 +223,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows must be read before the connection closes. The close cannot move
                         // later, because the connection cannot run the update or insert while this
                         // reader is still open.

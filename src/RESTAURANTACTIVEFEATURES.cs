@@ -240,8 +240,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader d = null;
-                        d = cmd.ExecuteReader();
+                        MySqlDataReader d = cmd.ExecuteReader();
                         // The result is kept in a bool so the update-or-insert choice still holds
                         // after the connection is closed on the next line.
                         bool exists = d != null && d.HasRows;

@@ -261,8 +261,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
 
-                        MySqlDataReader dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows has to be taken before con.Close(), which also ends the reader.
                         bool rowExists = dr != null && dr.HasRows;
 

@@ -227,8 +227,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader dr1 = null;
-                        dr1 = cmd.ExecuteReader();
+                        MySqlDataReader dr1 = cmd.ExecuteReader();
                         // HasRows must be read before the connection closes, because closing it
                         // ends the open reader.
                         bool rowexists = (dr1 != null) && dr1.HasRows;

@@ -179,8 +179,7 @@ namespace LICENSE_DETAIL
         {
             if (e.KeyCode == Keys.Escape)
             {
-                DialogResult result = new DialogResult();
-                result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                DialogResult result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (result == DialogResult.OK)
                 { this.Close(); }
                 if (result == DialogResult.Cancel)
@@ -218,8 +217,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader oda = null;
-                        oda = cmd.ExecuteReader();
+                        MySqlDataReader oda = cmd.ExecuteReader();
                         // HasRows is read before the connection closes, so the update-or-insert
                         // choice below depends only on res.
                         bool res = oda != null && oda.HasRows;

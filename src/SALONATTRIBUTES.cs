@@ -121,7 +121,7 @@ namespace LICENSE_DETAIL
                 con.Open();
                 MySqlTransaction tran = con.BeginTransaction();
                 cmd.Transaction = tran;
-                int ir = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 #endregion
                 // The delete and the inserts run in one transaction. If an insert fails partway,
                 // closing the connection rolls it back and the old rows stay.
@@ -151,7 +151,7 @@ namespace LICENSE_DETAIL
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
                     #endregion
-                    int er = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     #endregion
                 }
                 tran.Commit();
@@ -185,8 +185,7 @@ namespace LICENSE_DETAIL
         {
             if (e.KeyCode == Keys.Escape)
             {
-                DialogResult dr;
-                dr = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+                DialogResult dr = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 if (dr == DialogResult.OK)
                 {
                     Close();
@@ -228,9 +227,7 @@ namespace LICENSE_DETAIL
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
                         #endregion
-                        MySqlDataReader dr;
-                        dr = null;
-                        dr = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is read while the reader is still open, before the connection is
                         // closed. Only whether a row exists is used.
                         bool exists = (dr != null) && dr.HasRows;
@@ -252,7 +249,7 @@ namespace LICENSE_DETAIL
                             cmd.Parameters.AddWithValue("@Firm", firm);
                             #endregion
                             con.Open();
-                            int i1 = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                             con.Close();
                         }
                         // Exactly one of the update or the insert runs for each item, depending on
@@ -271,7 +268,7 @@ namespace LICENSE_DETAIL
                             cmd.Parameters.AddWithValue("@Firm", firm);
                             #endregion
                             con.Open();
-                            int i2 = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                             con.Close();
                         }
                     }
