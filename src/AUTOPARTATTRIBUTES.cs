@@ -47,12 +47,12 @@ namespace LICENSE_DETAIL
                 // Issues one query per list item and matches rows by item text, not by index.
                 // Renaming an item's text leaves its stored row unmatched. An item with no stored
                 // row keeps the check state it already has.
-                for (int a = 0; a < checkedListBox1.Items.Count; a++)
+                for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
-                    str = (string)checkedListBox1.Items[a];
+                    str = (string)checkedListBox1.Items[i];
                                       
-                    string as1 = "select Active from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                    da = new MySqlDataAdapter(as1, con);
+                    string sqlSelect = "select Active from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                    da = new MySqlDataAdapter(sqlSelect, con);
                     da.SelectCommand.Parameters.AddWithValue("@Attributes", str);
                     
                     da.SelectCommand.Parameters.AddWithValue("@Machine_Name", mname);
@@ -72,12 +72,12 @@ namespace LICENSE_DETAIL
                         // other stored value shows as unchecked.
                         if (chkactive == "True")
                         {
-                            checkedListBox1.SetItemCheckState(a, CheckState.Checked);
+                            checkedListBox1.SetItemCheckState(i, CheckState.Checked);
 
                         }
                         else
                         {
-                            checkedListBox1.SetItemCheckState(a, CheckState.Unchecked);
+                            checkedListBox1.SetItemCheckState(i, CheckState.Unchecked);
 
                         }
                     }
@@ -85,14 +85,14 @@ namespace LICENSE_DETAIL
                 
             
             }
-            catch (System.Data.SqlClient.SqlException ee1)
+            catch (System.Data.SqlClient.SqlException ex)
             {
                 // Error code 40040 marks load failures, and 40041 marks save failures.
-                MessageBox.Show(ee1.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
-            catch (Exception ee)
+            catch (Exception ex)
             {
-                MessageBox.Show(ee.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally { con.Close(); }
         }
@@ -103,8 +103,8 @@ namespace LICENSE_DETAIL
               // Removes every attribute row for this installation, then writes one row per list
               // item below. Afterwards, the table holds exactly the listed items for this key, and
               // rows for names not in the list are gone.
-              string STR = "delete from TELRONO_ATTRIBUTES where Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-              cmd = new MySqlCommand(STR, con);
+              string sqlDelete = "delete from TELRONO_ATTRIBUTES where Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+              cmd = new MySqlCommand(sqlDelete, con);
               cmd.Parameters.AddWithValue("@Machine_Name", mname);
               cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
               cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
@@ -116,23 +116,23 @@ namespace LICENSE_DETAIL
               cmd.ExecuteNonQuery();
              // Unchecked items are saved too, as "False". Every listed item therefore ends up with
              // a row.
-             for (int b = 0; b < checkedListBox1.Items.Count; b++)
+             for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     // Neither branch depends on anything but the check state: both take the item
                     // text, and only the flag differs.
-                    if (checkedListBox1.GetItemChecked(b))
+                    if (checkedListBox1.GetItemChecked(i))
                     {
                         check = true;
-                        str = (string)checkedListBox1.Items[b];
+                        str = (string)checkedListBox1.Items[i];
                     }
                     else
                     {
                         check = false;
-                        str = (string)checkedListBox1.Items[b];
+                        str = (string)checkedListBox1.Items[i];
                     }                   
                       
-                    string d = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(d, con, tran);
+                    string sqlInsert = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
+                    cmd = new MySqlCommand(sqlInsert, con, tran);
                     cmd.Parameters.AddWithValue("@Attributes", str);
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
                     cmd.Parameters.AddWithValue("@Machine_Name", mname);
@@ -148,13 +148,13 @@ namespace LICENSE_DETAIL
               tran.Commit();
               MessageBox.Show("Record Saved Successfully");
             }
-          catch (System.Data.SqlClient.SqlException ee1)
+          catch (System.Data.SqlClient.SqlException ex)
             {
-                MessageBox.Show(ee1.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
-            catch (Exception ee)
+            catch (Exception ex)
             {
-                MessageBox.Show(ee.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
             finally { con.Close(); }
         }
@@ -173,12 +173,12 @@ namespace LICENSE_DETAIL
         {
             if (e.KeyCode == Keys.Escape)
             {
-                DialogResult result3 = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
-                if (result3 == DialogResult.OK)
+                DialogResult result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.OK)
                 {
                     this.Close();
                 }
-                if (result3 == DialogResult.Cancel)
+                if (result == DialogResult.Cancel)
                 {
                     return;
                 }
@@ -190,21 +190,21 @@ namespace LICENSE_DETAIL
             {
                 try
                 {
-                    for (int b = 0; b < checkedListBox1.Items.Count; b++)
+                    for (int i = 0; i < checkedListBox1.Items.Count; i++)
                     {
-                        if (checkedListBox1.GetItemChecked(b))
+                        if (checkedListBox1.GetItemChecked(i))
                         {
                             check = true;
-                            str = (string)checkedListBox1.Items[b];
+                            str = (string)checkedListBox1.Items[i];
                         }
                         else
                         {
                             check = false;
-                            str = (string)checkedListBox1.Items[b];
+                            str = (string)checkedListBox1.Items[i];
                         }
                         con.Open();
-                        string STR = "select Attributes from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                        cmd = new MySqlCommand(STR, con);
+                        string sqlcheck = "select Attributes from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        cmd = new MySqlCommand(sqlcheck, con);
                         cmd.Parameters.AddWithValue("@Attributes", str);
                         
                         cmd.Parameters.AddWithValue("@Machine_Name", mname);
@@ -217,13 +217,13 @@ namespace LICENSE_DETAIL
                         // HasRows has to be read before the connection closes. Closing the
                         // connection also closes the reader, which lets the next command use the
                         // connection.
-                        bool re = dr != null && dr.HasRows;
+                        bool exists = dr != null && dr.HasRows;
 
                         con.Close();
-                        if (re)
+                        if (exists)
                         {
-                            string STR1 = "update TELRONO_ATTRIBUTES set Active=@Active where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                            cmd = new MySqlCommand(STR1, con);
+                            string sqlUpdate = "update TELRONO_ATTRIBUTES set Active=@Active where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                            cmd = new MySqlCommand(sqlUpdate, con);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
                             cmd.Parameters.AddWithValue("@Attributes", str);
                             cmd.Parameters.AddWithValue("@Machine_Name", mname);
@@ -237,10 +237,10 @@ namespace LICENSE_DETAIL
                         }
                         // The update and insert branches are exclusive, so each item is written
                         // exactly once per F1 press.
-                        if (!re)
+                        if (!exists)
                         {
-                            string STR1 = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
-                            cmd = new MySqlCommand(STR1, con);
+                            string sqlInsert = "insert into TELRONO_ATTRIBUTES(Attributes,Active,Machine_Name,SoftwareType,LicenseNo,Location,Firm)values(@Attributes,@Active,@Machine_Name,@SoftwareType,@LicenseNo,@Location,@Firm)";
+                            cmd = new MySqlCommand(sqlInsert, con);
                             cmd.Parameters.AddWithValue("@Attributes", str);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
                             cmd.Parameters.AddWithValue("@Machine_Name", mname);
@@ -255,13 +255,13 @@ namespace LICENSE_DETAIL
                     }
                     MessageBox.Show("Record Saved Successfully");
                 }
-                catch (System.Data.SqlClient.SqlException ee1)
+                catch (System.Data.SqlClient.SqlException ex)
                 {
-                    MessageBox.Show(ee1.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
-                catch (Exception ee)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ee.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 finally { con.Close(); }
             }

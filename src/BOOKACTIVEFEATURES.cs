@@ -49,13 +49,13 @@ namespace LICENSE_DETAIL
             {
                 // The list is sorted and its item text is the Module_Name key, so renaming an item
                 // in the designer leaves its stored row unmatched.
-                for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
-                    str = (string)checkedListBox1.Items[z];
-                    string str1 = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                    str = (string)checkedListBox1.Items[i];
+                    string sqlSelect = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
                     // Fill opens the closed connection itself and closes it again, so this loop
                     // never calls con.Open.
-                    da = new MySqlDataAdapter(str1, con);
+                    da = new MySqlDataAdapter(sqlSelect, con);
                     da.SelectCommand.Parameters.AddWithValue("@Module_Name", str);
                     da.SelectCommand.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     da.SelectCommand.Parameters.AddWithValue("@LicenseNo", licenseno);
@@ -71,11 +71,11 @@ namespace LICENSE_DETAIL
                         // "True" or "False" and only "True" ticks the item.
                         if (chkactive == "True")
                         {
-                            checkedListBox1.SetItemCheckState(z, CheckState.Checked);
+                            checkedListBox1.SetItemCheckState(i, CheckState.Checked);
                         }
                         else
                         {
-                            checkedListBox1.SetItemCheckState(z, CheckState.Unchecked);
+                            checkedListBox1.SetItemCheckState(i, CheckState.Unchecked);
                         }
                     }
                 }
@@ -84,9 +84,9 @@ namespace LICENSE_DETAIL
             {
                 MessageBox.Show(ex.ToString());
             }
-            catch (Exception er)
+            catch (Exception ex)
             {
-                MessageBox.Show(er.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -110,8 +110,8 @@ namespace LICENSE_DETAIL
                 // inserts one row per list item. Afterwards the table holds exactly one row per
                 // listed module, checked or not. The statements run in one transaction, so a
                 // failure after the delete leaves the old rows in place.
-                string str2 = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                cmd = new MySqlCommand(str2, con);
+                string sqlDelete = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                cmd = new MySqlCommand(sqlDelete, con);
                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
@@ -122,20 +122,20 @@ namespace LICENSE_DETAIL
                 cmd.ExecuteNonQuery();
                 // Unchecked modules are written too, with Active "False", so that loading can tell
                 // them apart from modules that have no row.
-                for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
-                    if (checkedListBox1.GetItemChecked(z))
+                    if (checkedListBox1.GetItemChecked(i))
                     {
                         check = true;
-                        str = (string)checkedListBox1.Items[z];
+                        str = (string)checkedListBox1.Items[i];
                     }
                     else
                     {
                         check = false;
-                        str = (string)checkedListBox1.Items[z];
+                        str = (string)checkedListBox1.Items[i];
                     }
-                    string str1 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(str1, con, tran);
+                    string sqlInsert = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                    cmd = new MySqlCommand(sqlInsert, con, tran);
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
                     cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -152,9 +152,9 @@ namespace LICENSE_DETAIL
             {
                 MessageBox.Show(ex.ToString());
             }
-            catch (Exception er)
+            catch (Exception ex)
             {
-                MessageBox.Show(er.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -202,23 +202,23 @@ namespace LICENSE_DETAIL
             {
                 try
                 {
-                    for (int z = 0; z < checkedListBox1.Items.Count; z++)
+                    for (int i = 0; i < checkedListBox1.Items.Count; i++)
                     {
-                        if (checkedListBox1.GetItemChecked(z))
+                        if (checkedListBox1.GetItemChecked(i))
                         {
                             check = true;
-                            str = (string)checkedListBox1.Items[z];
+                            str = (string)checkedListBox1.Items[i];
                         }
                         else
                         {
                             check = false;
-                            str = (string)checkedListBox1.Items[z];
+                            str = (string)checkedListBox1.Items[i];
                         }
                         // The connection is opened per module and must be closed before the next
                         // Open, which is why every branch closes it straight after its command.
                         con.Open();
-                        string str3 = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                        cmd = new MySqlCommand(str3, con);
+                        string sqlcheck = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        cmd = new MySqlCommand(sqlcheck, con);
                         cmd.Parameters.AddWithValue("@Module_Name", str);
                         cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
@@ -228,12 +228,12 @@ namespace LICENSE_DETAIL
                         // HasRows is copied into a local before con.Close because the update or
                         // insert below reopens the same connection, and closing it also ends this
                         // reader.
-                        bool rdrd = dr != null && dr.HasRows;
+                        bool exists = dr != null && dr.HasRows;
                         con.Close();
-                        if (rdrd)
+                        if (exists)
                         {
-                            string str2 = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                            cmd = new MySqlCommand(str2, con);
+                            string sqlUpdate = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                            cmd = new MySqlCommand(sqlUpdate, con);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
@@ -245,10 +245,10 @@ namespace LICENSE_DETAIL
                             con.Close();
 
                         }
-                        if (rdrd == false)
+                        if (exists == false)
                         {
-                            string str1 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                            cmd = new MySqlCommand(str1, con);
+                            string sqlInsert = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                            cmd = new MySqlCommand(sqlInsert, con);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -266,9 +266,9 @@ namespace LICENSE_DETAIL
                 {
                     MessageBox.Show(ex.ToString());
                 }
-                catch (Exception er)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(er.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 finally
                 {

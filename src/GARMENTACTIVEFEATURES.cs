@@ -175,8 +175,8 @@ namespace LICENSE_DETAIL
         {
             {
                 // Only OK closes the form. Cancel leaves it open with unsaved ticks intact.
-                DialogResult dr1 = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
-                if (dr1 == DialogResult.OK)
+                DialogResult result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.OK)
                 {
                     this.Close();
                 }
@@ -185,8 +185,8 @@ namespace LICENSE_DETAIL
 
         private void toolStripClose_Click(object sender, EventArgs e)
         {
-            DialogResult dr1 = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
-            if (dr1 == DialogResult.OK)
+            DialogResult result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+            if (result == DialogResult.OK)
             {
                 this.Close();
             }
@@ -199,12 +199,12 @@ namespace LICENSE_DETAIL
         {
             if (e.KeyCode == Keys.Escape)
             {
-                DialogResult dr1 = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
-                if (dr1 == DialogResult.OK)
+                DialogResult result = MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.OK)
                 {
                     this.Close();
                 }
-                if (dr1 == DialogResult.Cancel)
+                if (result == DialogResult.Cancel)
                 {
                     return;
                 }
@@ -240,9 +240,9 @@ namespace LICENSE_DETAIL
                         MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is read before the connection is closed, because the reader
                         // cannot be used after that.
-                        bool f1 = dr != null && dr.HasRows;
+                        bool exists = dr != null && dr.HasRows;
                         con.Close();
-                        if (f1)
+                        if (exists)
                         {
                             // Sets Active on every matching row, so duplicate rows for one module
                             // all get the same value.
@@ -258,7 +258,7 @@ namespace LICENSE_DETAIL
                             cmd.ExecuteNonQuery();
                             con.Close();
                         }
-                        if (!f1)
+                        if (!exists)
                         {
                             string inrtstring = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
                             cmd = new MySqlCommand(inrtstring, con);

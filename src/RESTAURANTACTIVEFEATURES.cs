@@ -48,10 +48,10 @@ namespace LICENSE_DETAIL
                         // the designer separates it from its saved rows. Because the list is
                         // sorted, i is the item's sorted position, not its order in the designer.
                         str = (string)checkedListBox1.Items[i];
-                        string cmdstr = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        string sqlSelect = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
                         // Fill opens the closed connection itself and closes it again, so there is
                         // no explicit Open here.
-                        da = new MySqlDataAdapter(cmdstr, con);
+                        da = new MySqlDataAdapter(sqlSelect, con);
                         da.SelectCommand.Parameters.AddWithValue("@Module_Name", str);
                         da.SelectCommand.Parameters.AddWithValue("@SoftwareType", softwaretype);
                         da.SelectCommand.Parameters.AddWithValue("@LicenseNo", licenseno);
@@ -76,13 +76,13 @@ namespace LICENSE_DETAIL
                         }
                 }
             }
-            catch (SqlException y)
+            catch (SqlException ex)
             {
-                MessageBox.Show(y.ToString());
+                MessageBox.Show(ex.ToString());
             }
-            catch (Exception y)
+            catch (Exception ex)
             {
-                MessageBox.Show(y.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -104,8 +104,8 @@ namespace LICENSE_DETAIL
                 // then inserts one row per list item. Afterwards the table holds exactly one row
                 // per item for that combination, and rows for modules no longer in the list are
                 // gone.
-                string cmdstr0 = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                                cmd = new MySqlCommand(cmdstr0, con);
+                string sqlDelete = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                                cmd = new MySqlCommand(sqlDelete, con);
                                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                                 cmd.Parameters.AddWithValue("@Location", location);
@@ -135,8 +135,8 @@ namespace LICENSE_DETAIL
                   
                     }
 
-                                string cmdstr = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                                cmd = new MySqlCommand(cmdstr, con, tran);
+                                string sqlInsert = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                                cmd = new MySqlCommand(sqlInsert, con, tran);
                                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                                 cmd.Parameters.AddWithValue("@Module_Name", str);
                                 // Active is written as bool.ToString(), which is "True" or
@@ -154,13 +154,13 @@ namespace LICENSE_DETAIL
                 tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
-            catch (SqlException y)
+            catch (SqlException ex)
             {
-                MessageBox.Show(y.ToString());
+                MessageBox.Show(ex.ToString());
             }
-            catch (Exception y)
+            catch (Exception ex)
             {
-                MessageBox.Show(y.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -233,22 +233,22 @@ namespace LICENSE_DETAIL
                         }
 
                         con.Open();
-                        string cmdstr = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                        cmd = new MySqlCommand(cmdstr, con);
+                        string sqlcheck = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        cmd = new MySqlCommand(sqlcheck, con);
                         cmd.Parameters.AddWithValue("@Module_Name", str);
                         cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader d = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // The result is kept in a bool so the update-or-insert choice still holds
                         // after the connection is closed on the next line.
-                        bool exists = d != null && d.HasRows;
+                        bool exists = dr != null && dr.HasRows;
                         con.Close();
                         if (exists)
                         {
-                            string cmdstr1 = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                            cmd = new MySqlCommand(cmdstr1, con);
+                            string sqlUpdate = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                            cmd = new MySqlCommand(sqlUpdate, con);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
@@ -261,8 +261,8 @@ namespace LICENSE_DETAIL
                         }
                         if (!exists)
                         {
-                            string cmdstr0 = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                            cmd = new MySqlCommand(cmdstr0, con);
+                            string sqlInsert = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                            cmd = new MySqlCommand(sqlInsert, con);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -280,13 +280,13 @@ namespace LICENSE_DETAIL
 
                     MessageBox.Show("Record Saved Successfully");
                 }
-                catch (SqlException y)
+                catch (SqlException ex)
                 {
-                    MessageBox.Show(y.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
-                catch (Exception y)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(y.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 finally
                 {

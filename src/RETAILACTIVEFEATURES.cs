@@ -108,8 +108,8 @@ namespace LICENSE_DETAIL
             {
                 // Module_Name is not in the filter, so stored rows for names missing from the list
                 // are removed too.
-                string ww = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                cmd = new MySqlCommand(ww, con);
+                string del = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                cmd = new MySqlCommand(del, con);
                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
@@ -121,7 +121,7 @@ namespace LICENSE_DETAIL
                 cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
 
-                string p;
+                string ins;
 
                 // Unchecked items are inserted as well, with Active "False". Afterwards every
                 // listed module has exactly one row.
@@ -138,9 +138,9 @@ namespace LICENSE_DETAIL
                         str = (string)checkedListBox1.Items[j];
                     }
 
-                    p = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                    ins = "insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
 
-                    cmd = new MySqlCommand(p, con, tran);
+                    cmd = new MySqlCommand(ins, con, tran);
 
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);

@@ -39,7 +39,7 @@ namespace LICENSE_DETAIL
         }
         private void Attributes_Load(object sender, EventArgs e)
         {
-            #region Backup Retail Attributes DashBord
+            #region LOAD ATTRIBUTES
             try
             {
                 for (int i = 0; i < this.checkedListBox1.Items.Count; i++)
@@ -78,14 +78,14 @@ namespace LICENSE_DETAIL
                     }
                 }
             }
-            catch (SqlException DashboardError)
+            catch (SqlException ex)
             {
                 // Load failures show code 40040, save failures show 40041.
-                MessageBox.Show(DashboardError.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (Exception DashboardError)
+            catch (Exception ex)
             {
-                MessageBox.Show(DashboardError.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40040", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -102,7 +102,7 @@ namespace LICENSE_DETAIL
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            #region Backup Active
+            #region APPLY
             try
             {
                 // Apply replaces the machine's whole set: every row for this firm, location,
@@ -149,13 +149,13 @@ namespace LICENSE_DETAIL
                 tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
-            catch (SqlException AddValue)
+            catch (SqlException ex)
             {
-                MessageBox.Show(AddValue.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (Exception AddValue)
+            catch (Exception ex)
             {
-                MessageBox.Show(AddValue.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace LICENSE_DETAIL
                     return;
                 }
             }
-            #region Backup Active F1
+            #region SAVE FROM KEYBOARD
             // F1 saves like Apply but updates or inserts per attribute without deleting first.
             // Rows for attributes no longer listed are kept.
             if (e.KeyCode == Keys.F1)
@@ -219,18 +219,18 @@ namespace LICENSE_DETAIL
 
                         }
                         con.Open();
-                        string stradtt = "select Attributes from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                        cmd = new MySqlCommand(stradtt, con);
+                        string strchk = "select Attributes from TELRONO_ATTRIBUTES where Attributes=@Attributes and Machine_Name=@Machine_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        cmd = new MySqlCommand(strchk, con);
                         cmd.Parameters.AddWithValue("@Attributes", str);
                         cmd.Parameters.AddWithValue("@Machine_Name", mname);
                         cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader dr1 = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows must be read before the connection closes, because closing it
                         // ends the open reader.
-                        bool rowexists = (dr1 != null) && dr1.HasRows;
+                        bool rowexists = (dr != null) && dr.HasRows;
                         con.Close();
                         // An existing row has only Active changed. A missing one is inserted with
                         // the same values Apply would write.
@@ -269,13 +269,13 @@ namespace LICENSE_DETAIL
                     }
                     MessageBox.Show("Record Saved Successfully");
                 }
-                catch (SqlException AddValue)
+                catch (SqlException ex)
                 {
-                    MessageBox.Show(AddValue.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                catch (Exception AddValue)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(AddValue.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message.ToString(), "RunTime Error 40041", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {

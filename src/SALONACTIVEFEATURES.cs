@@ -45,8 +45,8 @@ namespace LICENSE_DETAIL
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     str = (string)checkedListBox1.Items[i];
-                    string str1 = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                    da = new MySqlDataAdapter(str1, con);
+                    string sqlSelect = "select Active from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                    da = new MySqlDataAdapter(sqlSelect, con);
                     da.SelectCommand.Parameters.AddWithValue("@Module_Name", str);
                     da.SelectCommand.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     da.SelectCommand.Parameters.AddWithValue("@LicenseNo", licenseno);
@@ -76,9 +76,9 @@ namespace LICENSE_DETAIL
             {
                 MessageBox.Show(ex.ToString());
             }
-            catch (Exception t)
+            catch (Exception ex)
             {
-                MessageBox.Show(t.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -97,8 +97,8 @@ namespace LICENSE_DETAIL
             {
                 // The delete comes before the inserts so that the key ends up with exactly one row
                 // per listed module. Without it, each save would add a second copy of every row.
-                string str2 = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                cmd = new MySqlCommand(str2, con);
+                string sqlDelete = "delete from TELRONO_ACTIVEFEATURE where SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                cmd = new MySqlCommand(sqlDelete, con);
                 cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                 cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                 cmd.Parameters.AddWithValue("@Location", location);
@@ -124,8 +124,8 @@ namespace LICENSE_DETAIL
                         str = (string)checkedListBox1.Items[i];
                     }
 
-                    string str1 = @"insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                    cmd = new MySqlCommand(str1, con, tran);
+                    string sqlInsert = @"insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                    cmd = new MySqlCommand(sqlInsert, con, tran);
                     cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                     cmd.Parameters.AddWithValue("@Module_Name", str);
                     // bool.ToString() gives "True" or "False", which is the text Load compares
@@ -140,13 +140,13 @@ namespace LICENSE_DETAIL
                 tran.Commit();
                 MessageBox.Show("Record Saved Successfully");
             }
-            catch (SqlException q)
+            catch (SqlException ex)
             {
-                MessageBox.Show(q.ToString());
+                MessageBox.Show(ex.ToString());
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MessageBox.Show(w.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -209,25 +209,25 @@ namespace LICENSE_DETAIL
                         // here has to come after the previous iteration's close, or Open would
                         // fail on an already open connection.
                         con.Open();
-                        string str1 = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                        string sqlcheck = "select Module_Name from TELRONO_ACTIVEFEATURE where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
                        
-                        cmd = new MySqlCommand(str1, con);
+                        cmd = new MySqlCommand(sqlcheck, con);
                         cmd.Parameters.AddWithValue("@Module_Name", str);
                         cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                         cmd.Parameters.AddWithValue("@LicenseNo", licenseno);
                         cmd.Parameters.AddWithValue("@Location", location);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        MySqlDataReader oda = cmd.ExecuteReader();
+                        MySqlDataReader dr = cmd.ExecuteReader();
                         // HasRows is read before the connection closes, so the update-or-insert
-                        // choice below depends only on res.
-                        bool res = oda != null && oda.HasRows;
+                        // choice below depends only on exists.
+                        bool exists = dr != null && dr.HasRows;
                         con.Close();
 
                         //Check if Data Exists in Table  
-                        if (res == true)
+                        if (exists == true)
                         {
-                            string str2 = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
-                            cmd = new MySqlCommand(str2, con);
+                            string sqlUpdate = "update TELRONO_ACTIVEFEATURE set Active=@Active where Module_Name=@Module_Name and SoftwareType=@SoftwareType and LicenseNo=@LicenseNo and Location=@Location and Firm=@Firm";
+                            cmd = new MySqlCommand(sqlUpdate, con);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
@@ -239,10 +239,10 @@ namespace LICENSE_DETAIL
                             con.Close();
 
                         }
-                        if (res == false)
+                        if (exists == false)
                         {
-                            string str3 = @"insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
-                            cmd = new MySqlCommand(str3, con);
+                            string sqlInsert = @"insert into TELRONO_ACTIVEFEATURE(SoftwareType,Module_Name,Active,LicenseNo,Location,Firm)values(@SoftwareType,@Module_Name,@Active,@LicenseNo,@Location,@Firm)";
+                            cmd = new MySqlCommand(sqlInsert, con);
                             cmd.Parameters.AddWithValue("@SoftwareType", softwaretype);
                             cmd.Parameters.AddWithValue("@Module_Name", str);
                             cmd.Parameters.AddWithValue("@Active", check.ToString());
@@ -257,13 +257,13 @@ namespace LICENSE_DETAIL
                     // Shown once, after every module has been written.
                     MessageBox.Show("Record Saved Successfully");
                 }
-                catch (SqlException w)
+                catch (SqlException ex)
                 {
-                    MessageBox.Show(w.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
-                catch (Exception l)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(l.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 finally
                 {
