@@ -60,10 +60,10 @@ namespace LICENSE_DETAIL
                 da.SelectCommand.Parameters.AddWithValue("@FIRM", firm);
 
                 ds = new DataSet();
-                da.Fill(ds, "TELRONO_DBCONFIG");
-                if (ds.Tables["TELRONO_DBCONFIG"].Rows.Count > 0)
+                da.Fill(ds, "TELRONO_FTPINFO");
+                if (ds.Tables["TELRONO_FTPINFO"].Rows.Count > 0)
                 {
-                    cmbSESSION.DataSource = ds.Tables["TELRONO_DBCONFIG"];
+                    cmbSESSION.DataSource = ds.Tables["TELRONO_FTPINFO"];
                     cmbSESSION.DisplayMember = "SESSION";
                     cmbSESSION.SelectedIndex = -1;
                 }

@@ -301,8 +301,8 @@ namespace LICENSE_DETAIL
                 con.Close();
                 if (isAlreadyAvail == true)
                 {
-                    string sqlInsert = "delete from LICENSEDETAIL where FirmName=@FirmName and LicenseNo=@LicenseNo";
-                    cmd = new SqlCommand(sqlInsert, con);
+                    string sqlDelete = "delete from LICENSEDETAIL where FirmName=@FirmName and LicenseNo=@LicenseNo";
+                    cmd = new SqlCommand(sqlDelete, con);
                     cmd.Parameters.AddWithValue("@FirmName", cmbFNAME.Text.Trim());
                     cmd.Parameters.AddWithValue("@LicenseNo", cmbLICNO.Text.Trim());
                     con.Open();

@@ -22,7 +22,7 @@ namespace LICENSE_DETAIL
             this.btnUDAF = new System.Windows.Forms.Button();
             this.cmbACTIONTYPE = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.btnUDATTRIBIUTES = new System.Windows.Forms.Button();
+            this.btnUDATTRIBUTES = new System.Windows.Forms.Button();
             this.btnUDFTP = new System.Windows.Forms.Button();
             this.btnUDDBCONFIG = new System.Windows.Forms.Button();
             this.btnUDADMININFO = new System.Windows.Forms.Button();
@@ -103,17 +103,17 @@ namespace LICENSE_DETAIL
             this.label2.TabIndex = 43;
             this.label2.Text = "Action Type";
             // 
-            // btnUDATTRIBIUTES
+            // btnUDATTRIBUTES
             // 
-            this.btnUDATTRIBIUTES.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
-            this.btnUDATTRIBIUTES.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnUDATTRIBIUTES.Location = new System.Drawing.Point(148, 161);
-            this.btnUDATTRIBIUTES.Name = "btnUDATTRIBIUTES";
-            this.btnUDATTRIBIUTES.Size = new System.Drawing.Size(259, 26);
-            this.btnUDATTRIBIUTES.TabIndex = 44;
-            this.btnUDATTRIBIUTES.Text = "UPDATE/DELETE ATTRIBUTES";
-            this.btnUDATTRIBIUTES.UseVisualStyleBackColor = false;
-            this.btnUDATTRIBIUTES.Click += new System.EventHandler(this.btnUDATTRIBIUTES_Click);
+            this.btnUDATTRIBUTES.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
+            this.btnUDATTRIBUTES.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnUDATTRIBUTES.Location = new System.Drawing.Point(148, 161);
+            this.btnUDATTRIBUTES.Name = "btnUDATTRIBUTES";
+            this.btnUDATTRIBUTES.Size = new System.Drawing.Size(259, 26);
+            this.btnUDATTRIBUTES.TabIndex = 44;
+            this.btnUDATTRIBUTES.Text = "UPDATE/DELETE ATTRIBUTES";
+            this.btnUDATTRIBUTES.UseVisualStyleBackColor = false;
+            this.btnUDATTRIBUTES.Click += new System.EventHandler(this.btnUDATTRIBUTES_Click);
             // 
             // btnUDFTP
             // 
@@ -187,7 +187,7 @@ namespace LICENSE_DETAIL
             this.Controls.Add(this.btnUDADMININFO);
             this.Controls.Add(this.btnUDDBCONFIG);
             this.Controls.Add(this.btnUDFTP);
-            this.Controls.Add(this.btnUDATTRIBIUTES);
+            this.Controls.Add(this.btnUDATTRIBUTES);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cmbACTIONTYPE);
             this.Controls.Add(this.btnUDAF);
@@ -216,7 +216,7 @@ namespace LICENSE_DETAIL
         private System.Windows.Forms.Button btnUDAF;
         private System.Windows.Forms.ComboBox cmbACTIONTYPE;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button btnUDATTRIBIUTES;
+        private System.Windows.Forms.Button btnUDATTRIBUTES;
         private System.Windows.Forms.Button btnUDFTP;
         private System.Windows.Forms.Button btnUDDBCONFIG;
         private System.Windows.Forms.Button btnUDADMININFO;

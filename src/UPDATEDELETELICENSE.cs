@@ -305,7 +305,7 @@ namespace LICENSE_DETAIL
             }
         }
 
-        private void btnUDATTRIBIUTES_Click(object sender, EventArgs e)
+        private void btnUDATTRIBUTES_Click(object sender, EventArgs e)
         {
             try
             {

@@ -137,7 +137,7 @@ namespace LICENSE_DETAIL.Tests
             Type(ud, "cmbACTIONTYPE", action);
             Type(ud, "cmbUpdateType", updateType);
             Type(ud, "txtOLDLICENSENO", oldLicence);
-            foreach (string b in new[] { "btnUDFTP", "btnUDDBCONFIG", "btnUDADMININFO", "btnUDATTRIBIUTES", "btnUDAF" }) Click(ud, b);
+            foreach (string b in new[] { "btnUDFTP", "btnUDDBCONFIG", "btnUDADMININFO", "btnUDATTRIBUTES", "btnUDAF" }) Click(ud, b);
             ud.Close();
         }
 
